@@ -217,8 +217,8 @@ namespace WelmeRa
 
         private void RemoveShortcut()
         {
-            // Both the desktop and the all-users Start menu shortcut are removed. A failed delete
-            // here is not caught and ends the thread without the success event.
+            // Both the desktop and the Start menu shortcut that Install_Step4 creates are removed.
+            // A failed delete here is not caught and ends the thread without the success event.
             string shortcutPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\WELROZA.lnk";
 
             // 단축아이콘 파일 삭제
@@ -227,7 +227,7 @@ namespace WelmeRa
                 File.Delete(shortcutPath);
             }
 
-            string shortcutAllUsersPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu), "Programs", "WELROZA.lnk");
+            string shortcutAllUsersPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs", "WELROZA.lnk");
 
             // 단축아이콘 파일 삭제
             if (File.Exists(shortcutAllUsersPath))

@@ -167,8 +167,8 @@ namespace WelmeRa
         public void EventFunction(params object[] ParameterValues)
         {
             // Every event first empties the panel, so each step view must be re-added below. An
-            // event with no matching case, or a STOPTHREAD event that the user declines in the
-            // dialog, leaves the panel blank.
+            // event with no matching case leaves the panel blank; a STOPTHREAD event that the
+            // user declines in the dialog puts the step-3 view back.
             Panel_BackGround.Controls.Clear();
 
             CommonEnum.MAINFORM_EVENT EventType = (CommonEnum.MAINFORM_EVENT)ParameterValues[0];
@@ -205,6 +205,8 @@ namespace WelmeRa
                             Panel_BackGround.Controls.Add(InstallStep4);
                             InstallStep4.SetCancelMessgae();
                         }
+                        else
+                            Panel_BackGround.Controls.Add(InstallStep3);
                     }
                     break;
                 case CommonEnum.MAINFORM_EVENT.CHANGESTEP_SELECTREMOVEREPAIR:
@@ -245,6 +247,8 @@ namespace WelmeRa
                             Panel_BackGround.Controls.Add(RemoveStep4);
                             RemoveStep4.SetCancelMessgae();
                         }
+                        else
+                            Panel_BackGround.Controls.Add(RemoveStep3);
                     }
                     break;
                 case CommonEnum.MAINFORM_EVENT.EXIT:

@@ -1,0 +1,51 @@
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace WelmeRa.Tests
+{
+    public class RepairRemoveTests : SetupTest
+    {
+        private WelmeRa Choose(string radioButton)
+        {
+            WelmeRa form = Ui.Open();
+            SelectRepairRemove select = Assert.IsType<SelectRepairRemove>(Ui.Page(form));
+            Ui.Get<RadioButton>(select, radioButton).Checked = true;
+            Ui.Click(select, "Label_ConfirmButton_Click");
+            return form;
+        }
+
+        [Fact]
+        public void Repair_downloads_the_files_again_into_the_registered_path()
+        {
+            Ui.Install(InstallPath).Dispose();
+            File.WriteAllText(Path.Combine(InstallPath, "WELROZA.exe"), "changed");
+            File.Delete(Path.Combine(InstallPath, "data", "readme.txt"));
+
+            WelmeRa form = Choose("RadioButton_Repair");
+            Ui.PumpUntil(() => Ui.Page(form) is Install_Step4);
+            Ui.AssertDownloaded(InstallPath);
+        }
+
+        [Fact]
+        public void Remove_deletes_the_files_the_registry_entries_and_the_shortcuts()
+        {
+            WelmeRa installed = Ui.Install(InstallPath);
+            Ui.Get<Install_Step4>(installed, "InstallStep4").CreateShotcut();
+            installed.Dispose();
+            Assert.All(Ui.Shortcuts, link => Assert.True(File.Exists(link)));
+
+            WelmeRa form = Choose("RadioButton_Remove");
+            Ui.Click(Assert.IsType<Remove_Step1>(Ui.Page(form)), "Label_ConfirmButton_Click");
+            Ui.Click(Assert.IsType<Remove_Step2>(Ui.Page(form)), "Label_ConfirmButton_Click");
+            Assert.IsType<Remove_Step3>(Ui.Page(form));
+            Ui.PumpUntil(() => Ui.Page(form) is Remove_Step4);
+
+            Assert.False(Directory.Exists(InstallPath));
+            Assert.Null(Registry.CurrentUser.OpenSubKey(CommonValue.RegLauncherPath));
+            Assert.Null(Registry.LocalMachine.OpenSubKey(Ui.UninstallKey));
+            Assert.DoesNotContain(Ui.Shortcuts, File.Exists);
+        }
+    }
+}
