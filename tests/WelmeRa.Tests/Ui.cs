@@ -20,7 +20,8 @@ namespace WelmeRa.Tests
     /// </summary>
     public sealed class ContentServer : IDisposable
     {
-        public static readonly string Cdn = Path.Combine(FindRoot(), "stubs", "cdn", "DragonflyPatchServer", "Launcher");
+        private static readonly string Stubs = Path.Combine(FindRoot(), "stubs");
+        public static readonly string Cdn = Path.Combine(Stubs, "cdn", "DragonflyPatchServer", "Launcher");
         private readonly Process Server;
 
         public ContentServer()
@@ -30,7 +31,7 @@ namespace WelmeRa.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            string serve = Path.Combine(FindRoot(), "stubs", "cdn", "serve.py");
+            string serve = Path.Combine(Stubs, "cdn", "serve.py");
             Server = Process.Start(new ProcessStartInfo("python3", $"\"{serve}\" {port}") { UseShellExecute = false, RedirectStandardError = true });
             Server.BeginErrorReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
