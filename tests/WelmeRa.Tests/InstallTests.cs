@@ -75,9 +75,7 @@ namespace WelmeRa.Tests
         public void Path_page_shows_the_sizes_and_next_starts_the_install_in_the_path()
         {
             WelmeRa form = Ui.Open();
-            Ui.Click(Ui.Page(form), "Label_ConfirmButton_Click");
-            Install_Step2 step2 = (Install_Step2)Ui.Page(form);
-            Ui.Get<TextBox>(step2, "TextBox_InstallPath").Text = InstallPath;
+            Install_Step2 step2 = Ui.PathPage(form, InstallPath);
 
             Assert.Equal("120 MB", Ui.Get<Label>(step2, "Label_InstallSize").Text);
             Assert.EndsWith(" GB", Ui.Get<Label>(step2, "Label_DriveCapacity").Text);

@@ -163,14 +163,20 @@ namespace WelmeRa.Tests
             return form;
         }
 
+        /// <summary>Agrees to the licence and types the path on the path page.</summary>
+        public static Install_Step2 PathPage(WelmeRa form, string path)
+        {
+            Click(Page(form), "Label_ConfirmButton_Click");
+            Install_Step2 step2 = (Install_Step2)Page(form);
+            Get<TextBox>(step2, "TextBox_InstallPath").Text = path;
+            return step2;
+        }
+
         /// <summary>Agrees to the licence and installs into the path; ends on the finish page.</summary>
         public static WelmeRa Install(string path)
         {
             WelmeRa form = Open();
-            Click(Page(form), "Label_ConfirmButton_Click");
-            Install_Step2 step2 = (Install_Step2)Page(form);
-            Get<TextBox>(step2, "TextBox_InstallPath").Text = path;
-            Click(step2, "Label_ConfirmButton_Click");
+            Click(PathPage(form, path), "Label_ConfirmButton_Click");
             PumpUntil(() => Page(form) is Install_Step4);
             return form;
         }
