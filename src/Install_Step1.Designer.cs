@@ -72,7 +72,9 @@ namespace WelmeRa
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine("EULA 파일 다운로드에 실패하였습니다. 오류 메시지: " + e.Message);
+                    // Without the licence text there is nothing to agree to, so 동의함 stays off.
+                    MessageBox.Show("EULA 파일 다운로드에 실패하였습니다. 오류 메시지: " + e.Message);
+                    Label_ConfirmButton.Enabled = false;
                     return;
                 }
             }

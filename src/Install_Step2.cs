@@ -120,17 +120,17 @@ namespace WelmeRa
         /// </summary>
         private void TextBox_InstallPath_TextChanged(object sender, EventArgs e)
         {
-            // Clearing the box skips the check and leaves the last warning and button state as
-            // they were.
+            // An empty box, or a path whose drive can't be read, turns 다음 off until a path is
+            // checked.
             if (TextBox_InstallPath.Text.Length == 0)
             {
+                Label_ConfirmButton.Enabled = false;
                 return;
             }
 
             try
             {
                 // A partial or relative path can give an empty or invalid root, which throws here.
-                // The catch only logs it, so the labels keep their previous values.
                 System.IO.DriveInfo info = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(TextBox_InstallPath.Text));
 
                 if (info.IsReady)
@@ -163,6 +163,7 @@ namespace WelmeRa
             catch (Exception Ex)
             {
                 Console.WriteLine("에러: " + Ex.Message);
+                Label_ConfirmButton.Enabled = false;
             }
         }
     }

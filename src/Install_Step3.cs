@@ -95,28 +95,27 @@ namespace WelmeRa
         {
             try
             {
-                WebClient webClient = new WebClient();
-
-                XmlElement xmlLauncherVersionRoot = CommonValue.LauncherVersionXML.DocumentElement;
-                foreach (XmlNode fileNode in xmlLauncherVersionRoot.ChildNodes)
+                using (WebClient webClient = new WebClient())
                 {
-                    if (cancellationToken.IsCancellationRequested)
-                        return;
+                    XmlElement xmlLauncherVersionRoot = CommonValue.LauncherVersionXML.DocumentElement;
+                    foreach (XmlNode fileNode in xmlLauncherVersionRoot.ChildNodes)
+                    {
+                        if (cancellationToken.IsCancellationRequested)
+                            return;
 
-                    RunProcess(webClient, Convert.ToString(xmlLauncherVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
+                        RunProcess(webClient, Convert.ToString(xmlLauncherVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
+                    }
+
+
+                    XmlElement xmlLauncherUpdaterVersionRoot = CommonValue.LauncherUpdaterVersionXML.DocumentElement;
+                    foreach (XmlNode fileNode in xmlLauncherUpdaterVersionRoot.ChildNodes)
+                    {
+                        if (cancellationToken.IsCancellationRequested)
+                            return;
+
+                        RunProcess(webClient, Convert.ToString(xmlLauncherUpdaterVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
+                    }
                 }
-
-
-                XmlElement xmlLauncherUpdaterVersionRoot = CommonValue.LauncherUpdaterVersionXML.DocumentElement;
-                foreach (XmlNode fileNode in xmlLauncherUpdaterVersionRoot.ChildNodes)
-                {
-                    if (cancellationToken.IsCancellationRequested)
-                        return;
-
-                    RunProcess(webClient, Convert.ToString(xmlLauncherUpdaterVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
-                }
-
-                webClient.Dispose();
 
                 SetRegistry();
 
@@ -126,6 +125,13 @@ namespace WelmeRa
             catch (ThreadAbortException)
             {
                 Thread.ResetAbort();
+            }
+            catch (Exception)
+            {
+                // A file that failed to download (RunProcess has shown why) ends the install
+                // without the registry, on the failure page.
+                MainFormThreadEvent(CommonEnum.MAINFORM_EVENT.CHANGESTEP_INSTALL4_FAIL);
+                ThreadStop();
             }
         }
         public void RunProcess(WebClient _webClient, string _ServerPath, string _FileName)
@@ -154,23 +160,26 @@ namespace WelmeRa
             catch (Exception ex)
             {
                 MessageBox.Show("다운로드 중 오류가 발생했습니다: " + ex.Message);
+                throw;
             }
         }
         private void SetRegistry()
         {
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(CommonValue.RegLauncherPath);
-                if (registryKey != null)
+                using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(CommonValue.RegLauncherPath))
                 {
-                    XmlElement xmlLauncherVersionRoot = CommonValue.LauncherVersionXML.DocumentElement;
-                    XmlElement xmlLauncherUpdaterVersionRoot = CommonValue.LauncherUpdaterVersionXML.DocumentElement;
+                    if (registryKey != null)
+                    {
+                        XmlElement xmlLauncherVersionRoot = CommonValue.LauncherVersionXML.DocumentElement;
+                        XmlElement xmlLauncherUpdaterVersionRoot = CommonValue.LauncherUpdaterVersionXML.DocumentElement;
 
-                    registryKey.SetValue(CommonValue.RegInstallPathKey, InstallPath);
-                    registryKey.SetValue(CommonValue.RegLauncherVersionKey, Convert.ToInt32(xmlLauncherVersionRoot.Attributes["Version"].Value));
-                    registryKey.SetValue(CommonValue.RegLauncherUpdaterVersionKey, Convert.ToInt32(xmlLauncherUpdaterVersionRoot.Attributes["Version"].Value));
+                        registryKey.SetValue(CommonValue.RegInstallPathKey, InstallPath);
+                        registryKey.SetValue(CommonValue.RegLauncherVersionKey, Convert.ToInt32(xmlLauncherVersionRoot.Attributes["Version"].Value));
+                        registryKey.SetValue(CommonValue.RegLauncherUpdaterVersionKey, Convert.ToInt32(xmlLauncherUpdaterVersionRoot.Attributes["Version"].Value));
 
-                    SetUninstallerRegistry();
+                        SetUninstallerRegistry();
+                    }
                 }
             }
             catch (Exception ex)
@@ -180,11 +189,13 @@ namespace WelmeRa
 
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(CommonValue.RegCompatibilityPath);
-                if (registryKey != null)
+                using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(CommonValue.RegCompatibilityPath))
                 {
-                    string LauncherInstallPath = InstallPath + "\\WELROZA.exe";
-                    registryKey.SetValue(LauncherInstallPath, "~ WIN7RTM");
+                    if (registryKey != null)
+                    {
+                        string LauncherInstallPath = InstallPath + "\\WELROZA.exe";
+                        registryKey.SetValue(LauncherInstallPath, "~ WIN7RTM");
+                    }
                 }
             }
             catch (Exception ex)
@@ -200,7 +211,7 @@ namespace WelmeRa
 
             try
             {
-                Icon Icon = System.Drawing.Icon.ExtractAssociatedIcon(SetupPath);
+                using (Icon Icon = System.Drawing.Icon.ExtractAssociatedIcon(SetupPath))
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(UninstallKeyPath))
                 {
                     key.SetValue("DisplayName", CommonValue.AppName);

@@ -138,8 +138,8 @@ namespace WelmeRa
         {
             try
             {
-                // Any error here stops the remaining files in this folder, but subfolders below
-                // are still tried.
+                // A file that fails to delete is skipped, and the rest of the folder and the
+                // subfolders below are still tried.
                 string[] files = Directory.GetFiles(_FolderPath);
                 foreach (string file in files)
                 {
@@ -147,7 +147,14 @@ namespace WelmeRa
                     // moves the bar.
                     this.ProgressCounter++;
                     this.ProgressBarEvent(file);
-                    File.Delete(file);
+                    try
+                    {
+                        File.Delete(file);
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine("파일 삭제 오류 : " + e.Message);
+                    }
                 }
             }
             catch (Exception e)
@@ -218,21 +225,35 @@ namespace WelmeRa
         private void RemoveShortcut()
         {
             // Both the desktop and the Start menu shortcut that Install_Step4 creates are removed.
-            // A failed delete here is not caught and ends the thread without the success event.
+            // A failed delete is only logged, so the worker still reaches the success event.
             string shortcutPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\WELROZA.lnk";
 
             // 단축아이콘 파일 삭제
-            if (File.Exists(shortcutPath))
+            try
             {
-                File.Delete(shortcutPath);
+                if (File.Exists(shortcutPath))
+                {
+                    File.Delete(shortcutPath);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("단축아이콘 삭제 오류 : " + e.Message);
             }
 
             string shortcutAllUsersPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs", "WELROZA.lnk");
 
             // 단축아이콘 파일 삭제
-            if (File.Exists(shortcutAllUsersPath))
+            try
             {
-                File.Delete(shortcutAllUsersPath);
+                if (File.Exists(shortcutAllUsersPath))
+                {
+                    File.Delete(shortcutAllUsersPath);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("단축아이콘 삭제 오류 : " + e.Message);
             }
         }
 

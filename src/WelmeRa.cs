@@ -121,9 +121,8 @@ namespace WelmeRa
                     {
                         IsInstallorRemoveOn = InstallStep3.IsThreadRun();
                     }
-                    // The shortcut is created on every exit in INSTALL mode, even on the licence
-                    // page or after a cancel. This happens before the running-job check, so it
-                    // also runs when the user then declines to stop.
+                    // Every exit in INSTALL mode asks for the shortcuts, but CreateShotcut makes
+                    // them only after a successful install, so closing the finish page acts as 마침.
                     InstallStep4.CreateShotcut();
                     break;
 
@@ -135,9 +134,15 @@ namespace WelmeRa
                     break;
 
                 case SETUPTYPE.SELECT_REPAIR_REMOVE:
+                    // A repair chosen here runs InstallStep3 while SetupType stays
+                    // SELECT_REPAIR_REMOVE, so either worker may be running.
                     if (RemoveStep3 != null)
                     {
                         IsInstallorRemoveOn = RemoveStep3.IsThreadRun();
+                    }
+                    else if (InstallStep3 != null)
+                    {
+                        IsInstallorRemoveOn = InstallStep3.IsThreadRun();
                     }
                     break;
             }
@@ -149,10 +154,9 @@ namespace WelmeRa
 
                 if (DialogResult.OK == result)
                 {
-                    // Only SELECT_REPAIR_REMOVE stops the remove worker. INSTALL and REPAIR both
-                    // share InstallStep3, because InitializeRepair reuses the install steps 3 and
-                    // 4.
-                    if (SetupType == SETUPTYPE.SELECT_REPAIR_REMOVE)
+                    // Only a removal has RemoveStep3. Install and repair both share InstallStep3,
+                    // because InitializeRepair reuses the install steps 3 and 4.
+                    if (RemoveStep3 != null)
                         RemoveStep3.ThreadStop();
                     else
                         InstallStep3.ThreadStop();
@@ -166,12 +170,13 @@ namespace WelmeRa
 
         public void EventFunction(params object[] ParameterValues)
         {
-            // Every event first empties the panel, so each step view must be re-added below. An
-            // event with no matching case leaves the panel blank; a STOPTHREAD event that the
-            // user declines in the dialog puts the step-3 view back.
-            Panel_BackGround.Controls.Clear();
-
             CommonEnum.MAINFORM_EVENT EventType = (CommonEnum.MAINFORM_EVENT)ParameterValues[0];
+
+            // Every event but a STOPTHREAD one first empties the panel, so each step view must be
+            // re-added below. An event with no matching case leaves the panel blank; a STOPTHREAD
+            // event keeps the page on screen unless the user stops a worker that still runs.
+            if (EventType != CommonEnum.MAINFORM_EVENT.STOPTHREAD_INSTALL && EventType != CommonEnum.MAINFORM_EVENT.STOPTHREAD_REMOVE)
+                Panel_BackGround.Controls.Clear();
 
             switch (EventType)
             {
@@ -199,14 +204,14 @@ namespace WelmeRa
                         AlertForm alert = new AlertForm();
                         DialogResult result = alert.ShowDialog();
 
-                        if (DialogResult.OK == result)
+                        // The worker may have finished while the dialog was open.
+                        if (DialogResult.OK == result && InstallStep3.IsThreadRun())
                         {
                             InstallStep3.ThreadStop();
+                            Panel_BackGround.Controls.Clear();
                             Panel_BackGround.Controls.Add(InstallStep4);
                             InstallStep4.SetCancelMessgae();
                         }
-                        else
-                            Panel_BackGround.Controls.Add(InstallStep3);
                     }
                     break;
                 case CommonEnum.MAINFORM_EVENT.CHANGESTEP_SELECTREMOVEREPAIR:
@@ -241,14 +246,13 @@ namespace WelmeRa
                         AlertForm alert = new AlertForm();
                         DialogResult result = alert.ShowDialog();
 
-                        if (DialogResult.OK == result)
+                        if (DialogResult.OK == result && RemoveStep3.IsThreadRun())
                         {
                             RemoveStep3.ThreadStop();
+                            Panel_BackGround.Controls.Clear();
                             Panel_BackGround.Controls.Add(RemoveStep4);
                             RemoveStep4.SetCancelMessgae();
                         }
-                        else
-                            Panel_BackGround.Controls.Add(RemoveStep3);
                     }
                     break;
                 case CommonEnum.MAINFORM_EVENT.EXIT:
@@ -274,6 +278,11 @@ namespace WelmeRa
                         case CommonEnum.MAINFORM_EVENT.CHANGESTEP_INSTALL4_SUCCESS:
                             Panel_BackGround.Controls.Add(InstallStep4);
                             InstallStep4.SetInstallSuccess();
+                            break;
+
+                        case CommonEnum.MAINFORM_EVENT.CHANGESTEP_INSTALL4_FAIL:
+                            Panel_BackGround.Controls.Add(InstallStep4);
+                            InstallStep4.SetFailMessage();
                             break;
 
                         case CommonEnum.MAINFORM_EVENT.CHANGESTEP_REMOVE4_SUCCESS:
@@ -335,19 +344,16 @@ namespace WelmeRa
                 CommonValue.LauncherVersionXML = new XmlDocument();
                 CommonValue.LauncherUpdaterVersionXML = new XmlDocument();
 
-                WebClient client = new WebClient();
+                using (WebClient client = new WebClient())
+                {
+                    // The URL is made by joining the root, folder and file fields directly. Any
+                    // separators must already be inside those values.
+                    using (MemoryStream LauncherVersionStreamData = new MemoryStream(client.DownloadData(CommonValue.CDNRootPath + CommonValue.LauncherFolderPath + CommonValue.LauncherVersionFilePath)))
+                        CommonValue.LauncherVersionXML.Load(LauncherVersionStreamData);
 
-                // The URL is made by joining the root, folder and file fields directly. Any
-                // separators must already be inside those values.
-                MemoryStream LauncherVersionStreamData = new MemoryStream(client.DownloadData(CommonValue.CDNRootPath + CommonValue.LauncherFolderPath + CommonValue.LauncherVersionFilePath));
-                CommonValue.LauncherVersionXML.Load(LauncherVersionStreamData);
-
-                MemoryStream LauncherUpdaterVersionStreamData = new MemoryStream(client.DownloadData(CommonValue.CDNRootPath + CommonValue.LauncherFolderPath + CommonValue.UpdaterVersionFilePath));
-                CommonValue.LauncherUpdaterVersionXML.Load(LauncherUpdaterVersionStreamData);
-
-                LauncherVersionStreamData.Close();
-                LauncherUpdaterVersionStreamData.Close();
-                client.Dispose();
+                    using (MemoryStream LauncherUpdaterVersionStreamData = new MemoryStream(client.DownloadData(CommonValue.CDNRootPath + CommonValue.LauncherFolderPath + CommonValue.UpdaterVersionFilePath)))
+                        CommonValue.LauncherUpdaterVersionXML.Load(LauncherUpdaterVersionStreamData);
+                }
             }
             catch(Exception e)
             {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Win32;
 using Xunit;
 
@@ -62,6 +63,13 @@ namespace WelmeRa.Tests
         [Fact]
         public void Licence_page_shows_the_servers_EULA_and_agreeing_opens_the_path_page()
         {
+            string served = CommonValue.EULAFilePath;
+            CommonValue.EULAFilePath = "Configuration/missing.txt";
+            Ui.CloseMessageBox();
+            Install_Step1 missing = (Install_Step1)Ui.Page(Ui.Open());
+            CommonValue.EULAFilePath = served;
+            Assert.False(Ui.Get<Label>(missing, "Label_ConfirmButton").Enabled);
+
             WelmeRa form = Ui.Open();
             Install_Step1 step1 = Assert.IsType<Install_Step1>(Ui.Page(form));
             string eula = File.ReadAllText(Path.Combine(ContentServer.Cdn, "Configuration", "WELROZA_EULA.txt"));
@@ -107,6 +115,16 @@ namespace WelmeRa.Tests
         [Fact]
         public void Install_downloads_every_listed_file_with_progress_and_writes_the_registry()
         {
+            WelmeRa failed = Ui.Open();
+            XmlElement root = CommonValue.LauncherVersionXML.DocumentElement;
+            ((XmlElement)root.AppendChild(root.FirstChild.CloneNode(true))).SetAttribute("FileName", "missing.exe");
+            Ui.CloseMessageBox();
+            Ui.Click(Ui.PathPage(failed, InstallPath), "Label_ConfirmButton_Click");
+            Ui.PumpUntil(() => Ui.Page(failed) is Install_Step4);
+            Assert.Equal("설치 작업이 실패하였습니다.", Ui.Get<Label>(Ui.Page(failed), "Label_Text1").Text);
+            Assert.Null(Registry.CurrentUser.OpenSubKey(CommonValue.RegLauncherPath));
+            failed.Dispose();
+
             WelmeRa form = Ui.Install(InstallPath);
 
             Ui.AssertDownloaded(InstallPath);
@@ -158,6 +176,10 @@ namespace WelmeRa.Tests
 
             Ui.PumpUntil(() => Ui.Page(form) is Install_Step4);
             Ui.AssertDownloaded(InstallPath);
+
+            // A 취소 that comes after the install has ended leaves the finish page on screen.
+            Ui.Click(step3, "Label_CancelButton_Click");
+            Assert.IsType<Install_Step4>(Ui.Page(form));
         }
 
         [Fact]

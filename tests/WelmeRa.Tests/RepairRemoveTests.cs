@@ -24,6 +24,10 @@ namespace WelmeRa.Tests
             File.Delete(Path.Combine(InstallPath, "data", "readme.txt"));
 
             WelmeRa form = Choose("RadioButton_Repair");
+            // The worker waits for the window to draw its first file, so the repair still runs.
+            Ui.AnswerAlert(stop: false);
+            Ui.Click(form, "Panel_CloseButton_MouseDown");
+            Assert.False(form.IsDisposed);
             Ui.PumpUntil(() => Ui.Page(form) is Install_Step4);
             Ui.AssertDownloaded(InstallPath);
         }
@@ -41,6 +45,8 @@ namespace WelmeRa.Tests
             Ui.Click(Assert.IsType<Remove_Step2>(Ui.Page(form)), "Label_ConfirmButton_Click");
             Assert.IsType<Remove_Step3>(Ui.Page(form));
             Ui.PumpUntil(() => Ui.Page(form) is Remove_Step4);
+            Ui.Click(Ui.Get<Remove_Step3>(form, "RemoveStep3"), "Label_CancelButton_Click");
+            Assert.IsType<Remove_Step4>(Ui.Page(form));
 
             Assert.False(Directory.Exists(InstallPath));
             Assert.Null(Registry.CurrentUser.OpenSubKey(CommonValue.RegLauncherPath));

@@ -138,20 +138,32 @@ namespace WelmeRa.Tests
             }
         }
 
-        /// <summary>Answers the next AlertForm: 중단 (stop) or 닫기 (keep going).</summary>
-        public static void AnswerAlert(bool stop)
+        /// <summary>Once a window that matches opens, on any thread, acts on it.</summary>
+        private static void WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                AlertForm alert = Application.OpenForms.OfType<AlertForm>().FirstOrDefault();
-                if (alert != null)
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                if (form != null)
                 {
                     timer.Dispose();
-                    Click(alert, stop ? "Label_ConfirmButton_Click" : "Label_CloseButton_Click");
+                    act(form);
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Answers the next AlertForm: 중단 (stop) or 닫기 (keep going).</summary>
+        public static void AnswerAlert(bool stop)
+        {
+            WhenOpen(form => form is AlertForm, alert => Click(alert, stop ? "Label_ConfirmButton_Click" : "Label_CloseButton_Click"));
+        }
+
+        /// <summary>Closes the next message box, shown on the window's thread or on a worker's.</summary>
+        public static void CloseMessageBox()
+        {
+            WhenOpen(form => form.GetType().Name == "MessageBoxForm", box => box.BeginInvoke(new Action(box.Close)));
         }
 
         /// <summary>Opens the window as Program.Main does, in the mode the registry gives.</summary>
