@@ -11,7 +11,7 @@ namespace WelmeRa
     public class AlertForm : Form
     {
         private IContainer components;
-        private Panel Panel_TitieBar;
+        private Panel Panel_TitleBar;
         private Label Label_Title;
         private Panel Panel_CloseButton;
         private Label Label_ConfirmButton;
@@ -118,7 +118,7 @@ namespace WelmeRa
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Panel_TitieBar = new System.Windows.Forms.Panel();
+            this.Panel_TitleBar = new System.Windows.Forms.Panel();
             this.Label_Title = new System.Windows.Forms.Label();
             this.Panel_CloseButton = new System.Windows.Forms.Panel();
             this.Label_ConfirmButton = new System.Windows.Forms.Label();
@@ -127,21 +127,21 @@ namespace WelmeRa
             this.Label_Text1 = new System.Windows.Forms.Label();
             this.Panel_BackGround = new System.Windows.Forms.Panel();
             this.ToolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.Panel_TitieBar.SuspendLayout();
+            this.Panel_TitleBar.SuspendLayout();
             this.Panel_BackGround.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Panel_TitieBar
+            // Panel_TitleBar
             // 
-            this.Panel_TitieBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.Panel_TitieBar.BackColor = System.Drawing.Color.Black;
-            this.Panel_TitieBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.Panel_TitieBar.Controls.Add(this.Label_Title);
-            this.Panel_TitieBar.Controls.Add(this.Panel_CloseButton);
-            this.Panel_TitieBar.Location = new System.Drawing.Point(1, 1);
-            this.Panel_TitieBar.Name = "Panel_TitieBar";
-            this.Panel_TitieBar.Size = new System.Drawing.Size(358, 44);
-            this.Panel_TitieBar.TabIndex = 20;
+            this.Panel_TitleBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.Panel_TitleBar.BackColor = System.Drawing.Color.Black;
+            this.Panel_TitleBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Panel_TitleBar.Controls.Add(this.Label_Title);
+            this.Panel_TitleBar.Controls.Add(this.Panel_CloseButton);
+            this.Panel_TitleBar.Location = new System.Drawing.Point(1, 1);
+            this.Panel_TitleBar.Name = "Panel_TitleBar";
+            this.Panel_TitleBar.Size = new System.Drawing.Size(358, 44);
+            this.Panel_TitleBar.TabIndex = 20;
             // 
             // Label_Title
             // 
@@ -249,7 +249,7 @@ namespace WelmeRa
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(24)))), ((int)(((byte)(24)))));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(360, 220);
-            this.Controls.Add(this.Panel_TitieBar);
+            this.Controls.Add(this.Panel_TitleBar);
             this.Controls.Add(this.Label_ConfirmButton);
             this.Controls.Add(this.Label_Text2);
             this.Controls.Add(this.Label_Text1);
@@ -258,8 +258,8 @@ namespace WelmeRa
             this.Name = "AlertForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Alert";
-            this.Panel_TitieBar.ResumeLayout(false);
-            this.Panel_TitieBar.PerformLayout();
+            this.Panel_TitleBar.ResumeLayout(false);
+            this.Panel_TitleBar.PerformLayout();
             this.Panel_BackGround.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -31,7 +31,7 @@ namespace WelmeRa
             {
                 if (me.Button == MouseButtons.Left)
                 {
-                    CreateShotcut();
+                    CreateShortcut();
                     MainFormEvent(CommonEnum.MAINFORM_EVENT.EXIT);
                 }
             }
@@ -40,7 +40,7 @@ namespace WelmeRa
         {
             this.IsInstallSuccess = true;
         }
-        public void CreateShotcut()
+        public void CreateShortcut()
         {
             if (!IsInstallSuccess)
                 return;
@@ -80,7 +80,7 @@ namespace WelmeRa
             Label_Text1.Text = "설치 작업이 실패하였습니다.";
             Label_Text2.Text = "";
         }
-        public void SetCancelMessgae()
+        public void SetCancelMessage()
         {
             Label_Text1.Text = "설치 작업이 취소되었습니다.";
             Label_Text2.Text = "";

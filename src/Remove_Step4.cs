@@ -52,7 +52,7 @@ namespace WelmeRa
             this.Label_Text2.Text = "";
         }
 
-        public void SetCancelMessgae()
+        public void SetCancelMessage()
         {
             this.Label_Text1.Text = "제거 작업이 취소되었습니다.";
             this.Label_Text2.Text = "";

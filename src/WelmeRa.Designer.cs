@@ -30,28 +30,28 @@ namespace WelmeRa
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WelmeRa));
-            this.Panel_TitieBar = new System.Windows.Forms.Panel();
+            this.Panel_TitleBar = new System.Windows.Forms.Panel();
             this.Label_Title = new System.Windows.Forms.Label();
             this.Panel_CloseButton = new System.Windows.Forms.Panel();
             this.Panel_BackGround = new System.Windows.Forms.Panel();
             this.ToolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.Panel_TitieBar.SuspendLayout();
+            this.Panel_TitleBar.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Panel_TitieBar
+            // Panel_TitleBar
             // 
-            this.Panel_TitieBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.Panel_TitieBar.BackColor = System.Drawing.Color.Black;
-            this.Panel_TitieBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.Panel_TitieBar.Controls.Add(this.Label_Title);
-            this.Panel_TitieBar.Controls.Add(this.Panel_CloseButton);
-            this.Panel_TitieBar.Location = new System.Drawing.Point(1, 1);
-            this.Panel_TitieBar.Name = "Panel_TitieBar";
-            this.Panel_TitieBar.Size = new System.Drawing.Size(598, 44);
-            this.Panel_TitieBar.TabIndex = 26;
-            this.Panel_TitieBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Panel_TitieBar_MouseDown);
-            this.Panel_TitieBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Panel_TitieBar_MouseMove);
-            this.Panel_TitieBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Panel_TitieBar_MouseUp);
+            this.Panel_TitleBar.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.Panel_TitleBar.BackColor = System.Drawing.Color.Black;
+            this.Panel_TitleBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Panel_TitleBar.Controls.Add(this.Label_Title);
+            this.Panel_TitleBar.Controls.Add(this.Panel_CloseButton);
+            this.Panel_TitleBar.Location = new System.Drawing.Point(1, 1);
+            this.Panel_TitleBar.Name = "Panel_TitleBar";
+            this.Panel_TitleBar.Size = new System.Drawing.Size(598, 44);
+            this.Panel_TitleBar.TabIndex = 26;
+            this.Panel_TitleBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Panel_TitleBar_MouseDown);
+            this.Panel_TitleBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Panel_TitleBar_MouseMove);
+            this.Panel_TitleBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Panel_TitleBar_MouseUp);
             // 
             // Label_Title
             // 
@@ -98,20 +98,20 @@ namespace WelmeRa
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(24)))), ((int)(((byte)(24)))));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(600, 420);
-            this.Controls.Add(this.Panel_TitieBar);
+            this.Controls.Add(this.Panel_TitleBar);
             this.Controls.Add(this.Panel_BackGround);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "WelmeRa";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WELMERA";
-            this.Panel_TitieBar.ResumeLayout(false);
-            this.Panel_TitieBar.PerformLayout();
+            this.Panel_TitleBar.ResumeLayout(false);
+            this.Panel_TitleBar.PerformLayout();
             this.ResumeLayout(false);
         }
 
         #endregion
-        private System.Windows.Forms.Panel Panel_TitieBar;
+        private System.Windows.Forms.Panel Panel_TitleBar;
         private System.Windows.Forms.Label Label_Title;
         private System.Windows.Forms.Panel Panel_CloseButton;
         private System.Windows.Forms.Panel Panel_BackGround;

@@ -58,7 +58,7 @@ namespace WelmeRa
 
         #region Controller
         #region Control Property
-        private void Panel_TitieBar_MouseDown(object sender, MouseEventArgs e)
+        private void Panel_TitleBar_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -67,7 +67,7 @@ namespace WelmeRa
             }
         }
 
-        private void Panel_TitieBar_MouseMove(object sender, MouseEventArgs e)
+        private void Panel_TitleBar_MouseMove(object sender, MouseEventArgs e)
         {
             if (TitleBarOnClick)
             {
@@ -79,7 +79,7 @@ namespace WelmeRa
             }
         }
 
-        private void Panel_TitieBar_MouseUp(object sender, MouseEventArgs e)
+        private void Panel_TitleBar_MouseUp(object sender, MouseEventArgs e)
         {
             TitleBarOnClick = false;
         }
@@ -121,9 +121,9 @@ namespace WelmeRa
                     {
                         IsInstallorRemoveOn = InstallStep3.IsThreadRun();
                     }
-                    // Every exit in INSTALL mode asks for the shortcuts, but CreateShotcut makes
+                    // Every exit in INSTALL mode asks for the shortcuts, but CreateShortcut makes
                     // them only after a successful install, so closing the finish page acts as 마침.
-                    InstallStep4.CreateShotcut();
+                    InstallStep4.CreateShortcut();
                     break;
 
                 case SETUPTYPE.REPAIR:
@@ -210,7 +210,7 @@ namespace WelmeRa
                             InstallStep3.ThreadStop();
                             Panel_BackGround.Controls.Clear();
                             Panel_BackGround.Controls.Add(InstallStep4);
-                            InstallStep4.SetCancelMessgae();
+                            InstallStep4.SetCancelMessage();
                         }
                     }
                     break;
@@ -251,7 +251,7 @@ namespace WelmeRa
                             RemoveStep3.ThreadStop();
                             Panel_BackGround.Controls.Clear();
                             Panel_BackGround.Controls.Add(RemoveStep4);
-                            RemoveStep4.SetCancelMessgae();
+                            RemoveStep4.SetCancelMessage();
                         }
                     }
                     break;

@@ -48,8 +48,8 @@ namespace WelmeRa.Tests
         {
             WelmeRa form = Ui.Open();
             Point start = form.Location;
-            Ui.Click(form, "Panel_TitieBar_MouseDown", 100, 20);
-            Ui.Click(form, "Panel_TitieBar_MouseMove", 130, 60);
+            Ui.Click(form, "Panel_TitleBar_MouseDown", 100, 20);
+            Ui.Click(form, "Panel_TitleBar_MouseMove", 130, 60);
             Assert.Equal(new Point(start.X + 30, start.Y + 40), form.Location);
 
             Ui.LengthenDownload();
@@ -186,7 +186,7 @@ namespace WelmeRa.Tests
         public void Finish_creates_the_ticked_shortcuts_only_after_a_successful_install_and_exits()
         {
             WelmeRa form = Ui.Open();
-            Ui.Get<Install_Step4>(form, "InstallStep4").CreateShotcut();
+            Ui.Get<Install_Step4>(form, "InstallStep4").CreateShortcut();
             Assert.DoesNotContain(Ui.Shortcuts, File.Exists);
             form.Dispose();
 

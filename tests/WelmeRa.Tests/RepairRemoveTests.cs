@@ -36,7 +36,7 @@ namespace WelmeRa.Tests
         public void Remove_deletes_the_files_the_registry_entries_and_the_shortcuts()
         {
             WelmeRa installed = Ui.Install(InstallPath);
-            Ui.Get<Install_Step4>(installed, "InstallStep4").CreateShotcut();
+            Ui.Get<Install_Step4>(installed, "InstallStep4").CreateShortcut();
             installed.Dispose();
             Assert.All(Ui.Shortcuts, link => Assert.True(File.Exists(link)));
 
