@@ -64,11 +64,11 @@ namespace WelmeRa
         {
             string EULAFileContents;
 
-            using (WebClient WebClient = new WebClient())
+            using (WebClient webClient = new WebClient())
             {
                 try
                 {
-                    EULAFileContents = WebClient.DownloadString(_EULAFilePath);
+                    EULAFileContents = webClient.DownloadString(_EULAFilePath);
                 }
                 catch (Exception e)
                 {

@@ -111,8 +111,8 @@ namespace WelmeRa
             InstallSizeMB = Convert.ToDouble(CommonValue.LauncherVersionXML.DocumentElement.Attributes["InstallSizeMB"].Value);
             Label_InstallSize.Text = Convert.ToString(InstallSizeMB) + " MB";
 
-            string SystemDriveLetter = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
-            TextBox_InstallPath.Text = SystemDriveLetter + "\\Dragonfly\\WelroZa";
+            string ProgramFilesPath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
+            TextBox_InstallPath.Text = ProgramFilesPath + "\\Dragonfly\\WelroZa";
         }
 
         /// <summary>

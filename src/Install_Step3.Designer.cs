@@ -12,7 +12,7 @@ namespace WelmeRa
         private Panel Panel_ProgressBar;
         private Panel panel1;
         private Label Label_ProgressText;
-        private Label Label_CloseButton;
+        private Label Label_CancelButton;
         private Panel panel2;
 
         protected override void Dispose(bool disposing)
@@ -31,7 +31,7 @@ namespace WelmeRa
             this.Panel_ProgressBar = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.Label_ProgressText = new System.Windows.Forms.Label();
-            this.Label_CloseButton = new System.Windows.Forms.Label();
+            this.Label_CancelButton = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             // 
@@ -90,21 +90,21 @@ namespace WelmeRa
             this.Label_ProgressText.Text = "data\\weapon\\weapon_065.sff";
             this.Label_ProgressText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // Label_CloseButton
+            // Label_CancelButton
             // 
-            this.Label_CloseButton.BackColor = System.Drawing.Color.LightGray;
-            this.Label_CloseButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.Label_CloseButton.Font = new System.Drawing.Font("맑은 고딕", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.Label_CloseButton.ForeColor = System.Drawing.Color.Black;
-            this.Label_CloseButton.Location = new System.Drawing.Point(493, 330);
-            this.Label_CloseButton.Name = "Label_CloseButton";
-            this.Label_CloseButton.Size = new System.Drawing.Size(85, 24);
-            this.Label_CloseButton.TabIndex = 57;
-            this.Label_CloseButton.Text = "취소";
-            this.Label_CloseButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.Label_CloseButton.Click += new System.EventHandler(this.Label_CancelButton_Click);
-            this.Label_CloseButton.MouseEnter += new System.EventHandler(this.Label_Button_MouseEnter);
-            this.Label_CloseButton.MouseLeave += new System.EventHandler(this.Label_Button_MouseLeave);
+            this.Label_CancelButton.BackColor = System.Drawing.Color.LightGray;
+            this.Label_CancelButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Label_CancelButton.Font = new System.Drawing.Font("맑은 고딕", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.Label_CancelButton.ForeColor = System.Drawing.Color.Black;
+            this.Label_CancelButton.Location = new System.Drawing.Point(493, 330);
+            this.Label_CancelButton.Name = "Label_CancelButton";
+            this.Label_CancelButton.Size = new System.Drawing.Size(85, 24);
+            this.Label_CancelButton.TabIndex = 57;
+            this.Label_CancelButton.Text = "취소";
+            this.Label_CancelButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Label_CancelButton.Click += new System.EventHandler(this.Label_CancelButton_Click);
+            this.Label_CancelButton.MouseEnter += new System.EventHandler(this.Label_Button_MouseEnter);
+            this.Label_CancelButton.MouseLeave += new System.EventHandler(this.Label_Button_MouseLeave);
             // 
             // panel2
             // 
@@ -119,7 +119,7 @@ namespace WelmeRa
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.Controls.Add(this.Label_CloseButton);
+            this.Controls.Add(this.Label_CancelButton);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.Panel_ProgressBar);
             this.Controls.Add(this.panel1);

@@ -193,8 +193,8 @@ namespace WelmeRa
                 {
                     if (registryKey != null)
                     {
-                        string LauncherInstallPath = InstallPath + "\\WELROZA.exe";
-                        registryKey.SetValue(LauncherInstallPath, "~ WIN7RTM");
+                        string LauncherExePath = InstallPath + "\\WELROZA.exe";
+                        registryKey.SetValue(LauncherExePath, "~ WIN7RTM");
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace WelmeRa
 
             try
             {
-                using (Icon Icon = System.Drawing.Icon.ExtractAssociatedIcon(SetupPath))
+                using (Icon icon = System.Drawing.Icon.ExtractAssociatedIcon(SetupPath))
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(UninstallKeyPath))
                 {
                     key.SetValue("DisplayName", CommonValue.AppName);

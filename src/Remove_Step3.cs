@@ -241,14 +241,14 @@ namespace WelmeRa
                 Console.WriteLine("단축아이콘 삭제 오류 : " + e.Message);
             }
 
-            string shortcutAllUsersPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs", "WELROZA.lnk");
+            string startMenuShortcutPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs", "WELROZA.lnk");
 
             // 단축아이콘 파일 삭제
             try
             {
-                if (File.Exists(shortcutAllUsersPath))
+                if (File.Exists(startMenuShortcutPath))
                 {
-                    File.Delete(shortcutAllUsersPath);
+                    File.Delete(startMenuShortcutPath);
                 }
             }
             catch (Exception e)
