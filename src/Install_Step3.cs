@@ -103,7 +103,7 @@ namespace WelmeRa
                         if (cancellationToken.IsCancellationRequested)
                             return;
 
-                        RunProcess(webClient, Convert.ToString(xmlLauncherVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
+                        RunProcess(webClient, xmlLauncherVersionRoot.Attributes["DefaultPath"].Value, fileNode.Attributes["FileName"].Value);
                     }
 
 
@@ -113,7 +113,7 @@ namespace WelmeRa
                         if (cancellationToken.IsCancellationRequested)
                             return;
 
-                        RunProcess(webClient, Convert.ToString(xmlLauncherUpdaterVersionRoot.Attributes["DefaultPath"].Value), Convert.ToString(fileNode.Attributes["FileName"].Value));
+                        RunProcess(webClient, xmlLauncherUpdaterVersionRoot.Attributes["DefaultPath"].Value, fileNode.Attributes["FileName"].Value);
                     }
                 }
 
@@ -228,7 +228,7 @@ namespace WelmeRa
         }
         private void ProgressBarEvent(string _Filename)
         {
-            float fProgressValue = (float)ProgressCounter / (float)ProgressMaxCount;
+            float fProgressValue = (float)ProgressCounter / ProgressMaxCount;
 
             if (InvokeRequired)
             {

@@ -45,7 +45,7 @@ namespace WelmeRa
             {
                 // The text box is disabled, so the path sent on is always the one given to the
                 // constructor.
-                this.MainFormEvent(new object[] { CommonEnum.MAINFORM_EVENT.CHANGESTEP_REMOVE3, this.TextBox_InstallPath.Text });
+                this.MainFormEvent(CommonEnum.MAINFORM_EVENT.CHANGESTEP_REMOVE3, this.TextBox_InstallPath.Text);
             }
         }
 
@@ -54,7 +54,7 @@ namespace WelmeRa
             if (e is MouseEventArgs args && (args.Button == MouseButtons.Left))
             {
                 // Closing here exits before anything has been deleted.
-                this.MainFormEvent(new object[] { CommonEnum.MAINFORM_EVENT.EXIT });
+                this.MainFormEvent(CommonEnum.MAINFORM_EVENT.EXIT);
             }
         }
 
@@ -78,50 +78,50 @@ namespace WelmeRa
             this.Label_Text1 = new Label();
             base.SuspendLayout();
             this.panel2.BackColor = Color.DimGray;
-            this.panel2.Location = new Point(20, 0x137);
+            this.panel2.Location = new Point(20, 311);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x22e, 1);
-            this.panel2.TabIndex = 0x2c;
+            this.panel2.Size = new Size(558, 1);
+            this.panel2.TabIndex = 44;
             this.TextBox_InstallPath.BackColor = Color.Black;
             this.TextBox_InstallPath.BorderStyle = BorderStyle.FixedSingle;
             this.TextBox_InstallPath.Cursor = Cursors.Default;
             this.TextBox_InstallPath.Enabled = false;
-            this.TextBox_InstallPath.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.TextBox_InstallPath.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.TextBox_InstallPath.ForeColor = Color.White;
-            this.TextBox_InstallPath.Location = new Point(20, 0xbc);
+            this.TextBox_InstallPath.Location = new Point(20, 188);
             this.TextBox_InstallPath.Name = "TextBox_InstallPath";
-            this.TextBox_InstallPath.Size = new Size(0x22e, 0x19);
-            this.TextBox_InstallPath.TabIndex = 0x2b;
+            this.TextBox_InstallPath.Size = new Size(558, 25);
+            this.TextBox_InstallPath.TabIndex = 43;
             this.TextBox_InstallPath.TabStop = false;
             this.Label_Text2.Anchor = AnchorStyles.Right;
             this.Label_Text2.BackColor = Color.Transparent;
-            this.Label_Text2.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Label_Text2.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_Text2.ForeColor = Color.White;
-            this.Label_Text2.Location = new Point(20, 0x9b);
+            this.Label_Text2.Location = new Point(20, 155);
             this.Label_Text2.Name = "Label_Text2";
             this.Label_Text2.RightToLeft = RightToLeft.No;
-            this.Label_Text2.Size = new Size(0x184, 30);
-            this.Label_Text2.TabIndex = 0x2a;
+            this.Label_Text2.Size = new Size(388, 30);
+            this.Label_Text2.TabIndex = 42;
             this.Label_Text2.Text = "제거 대상";
             this.Label_Text2.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_Title.Anchor = AnchorStyles.Right;
             this.Label_Title.BackColor = Color.Transparent;
-            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_Title.ForeColor = Color.White;
             this.Label_Title.Location = new Point(20, 12);
             this.Label_Title.Name = "Label_Title";
             this.Label_Title.RightToLeft = RightToLeft.No;
-            this.Label_Title.Size = new Size(0x184, 30);
-            this.Label_Title.TabIndex = 0x29;
+            this.Label_Title.Size = new Size(388, 30);
+            this.Label_Title.TabIndex = 41;
             this.Label_Title.Text = "WELROZA 제거";
             this.Label_Title.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_ConfirmButton.BackColor = Color.LightGray;
             this.Label_ConfirmButton.Cursor = Cursors.Hand;
-            this.Label_ConfirmButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_ConfirmButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_ConfirmButton.ForeColor = Color.Black;
-            this.Label_ConfirmButton.Location = new Point(0x18e, 330);
+            this.Label_ConfirmButton.Location = new Point(398, 330);
             this.Label_ConfirmButton.Name = "Label_ConfirmButton";
-            this.Label_ConfirmButton.Size = new Size(0x55, 0x18);
+            this.Label_ConfirmButton.Size = new Size(85, 24);
             this.Label_ConfirmButton.TabIndex = 40;
             this.Label_ConfirmButton.Text = "제거";
             this.Label_ConfirmButton.TextAlign = ContentAlignment.MiddleCenter;
@@ -130,12 +130,12 @@ namespace WelmeRa
             this.Label_ConfirmButton.MouseLeave += new EventHandler(this.Label_Button_MouseLeave);
             this.Label_CloseButton.BackColor = Color.LightGray;
             this.Label_CloseButton.Cursor = Cursors.Hand;
-            this.Label_CloseButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_CloseButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_CloseButton.ForeColor = Color.Black;
-            this.Label_CloseButton.Location = new Point(0x1ed, 330);
+            this.Label_CloseButton.Location = new Point(493, 330);
             this.Label_CloseButton.Name = "Label_CloseButton";
-            this.Label_CloseButton.Size = new Size(0x55, 0x18);
-            this.Label_CloseButton.TabIndex = 0x27;
+            this.Label_CloseButton.Size = new Size(85, 24);
+            this.Label_CloseButton.TabIndex = 39;
             this.Label_CloseButton.Text = "취소";
             this.Label_CloseButton.TextAlign = ContentAlignment.MiddleCenter;
             this.Label_CloseButton.Click += new EventHandler(this.Label_CloseButton_Click);
@@ -143,13 +143,13 @@ namespace WelmeRa
             this.Label_CloseButton.MouseLeave += new EventHandler(this.Label_Button_MouseLeave);
             this.Label_Text1.Anchor = AnchorStyles.Right;
             this.Label_Text1.BackColor = Color.Transparent;
-            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_Text1.ForeColor = Color.White;
-            this.Label_Text1.Location = new Point(20, 0x59);
+            this.Label_Text1.Location = new Point(20, 89);
             this.Label_Text1.Name = "Label_Text1";
             this.Label_Text1.RightToLeft = RightToLeft.No;
-            this.Label_Text1.Size = new Size(0x1d6, 30);
-            this.Label_Text1.TabIndex = 0x26;
+            this.Label_Text1.Size = new Size(470, 30);
+            this.Label_Text1.TabIndex = 38;
             this.Label_Text1.Text = "'제거' 버튼을 클릭하면 제거 대상의 모든 내용이 시스템에서 제거됩니다.";
             this.Label_Text1.TextAlign = ContentAlignment.MiddleLeft;
             base.AutoScaleDimensions = new SizeF(7f, 12f);
@@ -163,7 +163,7 @@ namespace WelmeRa
             base.Controls.Add(this.Label_CloseButton);
             base.Controls.Add(this.Label_Text1);
             base.Name = "Remove_Step2";
-            base.Size = new Size(0x256, 0x176);
+            base.Size = new Size(598, 374);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -56,7 +56,7 @@ namespace WelmeRa
         {
             if (e is MouseEventArgs args && (args.Button == MouseButtons.Left))
             {
-                this.MainFormEvent(new object[] { CommonEnum.MAINFORM_EVENT.STOPTHREAD_REMOVE });
+                this.MainFormEvent(CommonEnum.MAINFORM_EVENT.STOPTHREAD_REMOVE);
             }
         }
 
@@ -124,7 +124,7 @@ namespace WelmeRa
                 this.RemoveUninstallerRegistry();
                 this.RemoveShortcut();
 
-                this.MainFormThreadEvent(new object[] { CommonEnum.MAINFORM_EVENT.CHANGESTEP_REMOVE4_SUCCESS });
+                this.MainFormThreadEvent(CommonEnum.MAINFORM_EVENT.CHANGESTEP_REMOVE4_SUCCESS);
                 // Clears the running flag after success so IsThreadRun reports false.
                 this.ThreadStop();
             }
@@ -264,7 +264,7 @@ namespace WelmeRa
         private void ProgressBarEvent(string _Filename)
         {
             //0~1.0F
-            float fProgressValue = (float)ProgressCounter / (float)ProgressMaxCount;
+            float fProgressValue = (float)ProgressCounter / ProgressMaxCount;
 
             // Everything in the action runs on the UI thread, so the worker's values are captured
             // first.
@@ -315,12 +315,12 @@ namespace WelmeRa
             this.Label_CancelButton.BackColor = Color.LightGray;
             this.Label_CancelButton.Cursor = Cursors.Hand;
             this.Label_CancelButton.Enabled = false;
-            this.Label_CancelButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_CancelButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_CancelButton.ForeColor = Color.Black;
-            this.Label_CancelButton.Location = new Point(0x1ed, 330);
+            this.Label_CancelButton.Location = new Point(493, 330);
             this.Label_CancelButton.Name = "Label_CancelButton";
-            this.Label_CancelButton.Size = new Size(0x55, 0x18);
-            this.Label_CancelButton.TabIndex = 0x2e;
+            this.Label_CancelButton.Size = new Size(85, 24);
+            this.Label_CancelButton.TabIndex = 46;
             this.Label_CancelButton.Text = "취소";
             this.Label_CancelButton.TextAlign = ContentAlignment.MiddleCenter;
             this.Label_CancelButton.Visible = false;
@@ -328,47 +328,47 @@ namespace WelmeRa
             this.Label_CancelButton.MouseEnter += new EventHandler(this.Label_Button_MouseEnter);
             this.Label_CancelButton.MouseLeave += new EventHandler(this.Label_Button_MouseLeave);
             this.panel2.BackColor = Color.DimGray;
-            this.panel2.Location = new Point(20, 0x137);
+            this.panel2.Location = new Point(20, 311);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x22e, 1);
-            this.panel2.TabIndex = 0x2d;
-            this.Panel_ProgressBar.BackColor = Color.FromArgb(0, 0x8b, 0xa2);
-            this.Panel_ProgressBar.Location = new Point(0x17, 0xbf);
+            this.panel2.Size = new Size(558, 1);
+            this.panel2.TabIndex = 45;
+            this.Panel_ProgressBar.BackColor = Color.FromArgb(0, 139, 162);
+            this.Panel_ProgressBar.Location = new Point(23, 191);
             this.Panel_ProgressBar.Name = "Panel_ProgressBar";
-            this.Panel_ProgressBar.Size = new Size(0x228, 14);
-            this.Panel_ProgressBar.TabIndex = 0x2c;
-            this.panel1.BackColor = Color.FromArgb(0x10, 0x10, 0x10);
-            this.panel1.Location = new Point(20, 0xbc);
+            this.Panel_ProgressBar.Size = new Size(552, 14);
+            this.Panel_ProgressBar.TabIndex = 44;
+            this.panel1.BackColor = Color.FromArgb(16, 16, 16);
+            this.panel1.Location = new Point(20, 188);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x22e, 20);
-            this.panel1.TabIndex = 0x2b;
-            this.Label_ProgressText.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.panel1.Size = new Size(558, 20);
+            this.panel1.TabIndex = 43;
+            this.Label_ProgressText.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_ProgressText.ForeColor = Color.LightGray;
-            this.Label_ProgressText.Location = new Point(20, 0x9b);
+            this.Label_ProgressText.Location = new Point(20, 155);
             this.Label_ProgressText.Name = "Label_ProgressText";
-            this.Label_ProgressText.Size = new Size(538, 0x18);
-            this.Label_ProgressText.TabIndex = 0x2a;
+            this.Label_ProgressText.Size = new Size(538, 24);
+            this.Label_ProgressText.TabIndex = 42;
             this.Label_ProgressText.Text = @"data\weapon\weapon_065.sff";
             this.Label_ProgressText.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_Title.Anchor = AnchorStyles.Right;
             this.Label_Title.BackColor = Color.Transparent;
-            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_Title.ForeColor = Color.White;
             this.Label_Title.Location = new Point(20, 12);
             this.Label_Title.Name = "Label_Title";
             this.Label_Title.RightToLeft = RightToLeft.No;
-            this.Label_Title.Size = new Size(0x184, 30);
-            this.Label_Title.TabIndex = 0x29;
+            this.Label_Title.Size = new Size(388, 30);
+            this.Label_Title.TabIndex = 41;
             this.Label_Title.Text = "WELROZA 제거";
             this.Label_Title.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_Text1.Anchor = AnchorStyles.Right;
             this.Label_Text1.BackColor = Color.Transparent;
-            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_Text1.ForeColor = Color.White;
-            this.Label_Text1.Location = new Point(20, 0x59);
+            this.Label_Text1.Location = new Point(20, 89);
             this.Label_Text1.Name = "Label_Text1";
             this.Label_Text1.RightToLeft = RightToLeft.No;
-            this.Label_Text1.Size = new Size(0x1a1, 30);
+            this.Label_Text1.Size = new Size(417, 30);
             this.Label_Text1.TabIndex = 40;
             this.Label_Text1.Text = "제거 작업이 진행 중입니다. 잠시만 기다려 주시기 바랍니다.";
             this.Label_Text1.TextAlign = ContentAlignment.MiddleLeft;
@@ -383,7 +383,7 @@ namespace WelmeRa
             base.Controls.Add(this.Label_Title);
             base.Controls.Add(this.Label_Text1);
             base.Name = "Remove_Step3";
-            base.Size = new Size(0x256, 0x176);
+            base.Size = new Size(598, 374);
             base.ResumeLayout(false);
         }
     }

@@ -40,7 +40,7 @@ namespace WelmeRa
             if (e is MouseEventArgs args && args.Button == MouseButtons.Left)
             {
                 // Every outcome ends the same way, by exiting through the main form.
-                this.MainFormEvent(new object[] { CommonEnum.MAINFORM_EVENT.EXIT });
+                this.MainFormEvent(CommonEnum.MAINFORM_EVENT.EXIT);
             }
         }
 
@@ -76,29 +76,29 @@ namespace WelmeRa
             this.Label_Text1 = new Label();
             base.SuspendLayout();
             this.panel2.BackColor = Color.DimGray;
-            this.panel2.Location = new Point(20, 0x137);
+            this.panel2.Location = new Point(20, 311);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x22e, 1);
-            this.panel2.TabIndex = 0x2b;
+            this.panel2.Size = new Size(558, 1);
+            this.panel2.TabIndex = 43;
             this.Label_Title.Anchor = AnchorStyles.Right;
             this.Label_Title.BackColor = Color.Transparent;
-            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_Title.Font = new Font("맑은 고딕", 12f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_Title.ForeColor = Color.White;
             this.Label_Title.Location = new Point(20, 12);
             this.Label_Title.Name = "Label_Title";
             this.Label_Title.RightToLeft = RightToLeft.No;
-            this.Label_Title.Size = new Size(0x184, 30);
-            this.Label_Title.TabIndex = 0x2a;
+            this.Label_Title.Size = new Size(388, 30);
+            this.Label_Title.TabIndex = 42;
             this.Label_Title.Text = "WELROZA 제거";
             this.Label_Title.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_ConfirmButton.BackColor = Color.LightGray;
             this.Label_ConfirmButton.Cursor = Cursors.Hand;
-            this.Label_ConfirmButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.Label_ConfirmButton.Font = new Font("맑은 고딕", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.Label_ConfirmButton.ForeColor = Color.Black;
-            this.Label_ConfirmButton.Location = new Point(0x1ed, 330);
+            this.Label_ConfirmButton.Location = new Point(493, 330);
             this.Label_ConfirmButton.Name = "Label_ConfirmButton";
-            this.Label_ConfirmButton.Size = new Size(0x55, 0x18);
-            this.Label_ConfirmButton.TabIndex = 0x29;
+            this.Label_ConfirmButton.Size = new Size(85, 24);
+            this.Label_ConfirmButton.TabIndex = 41;
             this.Label_ConfirmButton.Text = "마침";
             this.Label_ConfirmButton.TextAlign = ContentAlignment.MiddleCenter;
             this.Label_ConfirmButton.Click += new EventHandler(this.Label_ConfirmButton_Click);
@@ -106,24 +106,24 @@ namespace WelmeRa
             this.Label_ConfirmButton.MouseLeave += new EventHandler(this.Label_Button_MouseLeave);
             this.Label_Text2.Anchor = AnchorStyles.Right;
             this.Label_Text2.BackColor = Color.Transparent;
-            this.Label_Text2.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Label_Text2.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_Text2.ForeColor = Color.White;
-            this.Label_Text2.Location = new Point(20, 0x7a);
+            this.Label_Text2.Location = new Point(20, 122);
             this.Label_Text2.Name = "Label_Text2";
             this.Label_Text2.RightToLeft = RightToLeft.No;
-            this.Label_Text2.Size = new Size(0x184, 30);
+            this.Label_Text2.Size = new Size(388, 30);
             this.Label_Text2.TabIndex = 40;
             this.Label_Text2.Text = "이용해 주셔서 감사합니다.";
             this.Label_Text2.TextAlign = ContentAlignment.MiddleLeft;
             this.Label_Text1.Anchor = AnchorStyles.Right;
             this.Label_Text1.BackColor = Color.Transparent;
-            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Label_Text1.Font = new Font("맑은 고딕", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.Label_Text1.ForeColor = Color.White;
-            this.Label_Text1.Location = new Point(20, 0x59);
+            this.Label_Text1.Location = new Point(20, 89);
             this.Label_Text1.Name = "Label_Text1";
             this.Label_Text1.RightToLeft = RightToLeft.No;
-            this.Label_Text1.Size = new Size(0x184, 30);
-            this.Label_Text1.TabIndex = 0x27;
+            this.Label_Text1.Size = new Size(388, 30);
+            this.Label_Text1.TabIndex = 39;
             this.Label_Text1.Text = "WELROZA 제거가 완료되었습니다.";
             this.Label_Text1.TextAlign = ContentAlignment.MiddleLeft;
             base.AutoScaleDimensions = new SizeF(7f, 12f);
@@ -135,7 +135,7 @@ namespace WelmeRa
             base.Controls.Add(this.Label_Text2);
             base.Controls.Add(this.Label_Text1);
             base.Name = "Remove_Step4";
-            base.Size = new Size(0x256, 0x176);
+            base.Size = new Size(598, 374);
             base.ResumeLayout(false);
         }
     }
