@@ -14,7 +14,7 @@ namespace WelmeRa
         /// This holds the left-button press position in title-bar coordinates. It stays valid only
         /// while TitleBarOnClick is true.
         /// </summary>
-        System.Drawing.Point StartPoint = new Point(0, 0);
+        Point StartPoint = new Point(0, 0);
         bool TitleBarOnClick = false;
         private readonly SETUPTYPE SetupType;
         private readonly MainFormEventDelegate EventDelegate;
