@@ -87,8 +87,8 @@ namespace WelmeRa
 
         public void ThreadStop()
         {
-            // Only flags and signals the token; the running thread never checks the token, so
-            // deletion carries on to the end.
+            // Flags and signals the token; the running thread checks it between files and then
+            // ends without the registry and shortcut cleanup.
             if (this.CancelToken != null && this.ProgressThread.IsAlive)
             {
                 this.ThreadRunningState = false;
@@ -107,7 +107,9 @@ namespace WelmeRa
             {
                 // The root folder is passed as both arguments so the recursion empties it but
                 // leaves the root itself to the step below.
-                this.DeleteAllInFolder(this.UninstallPath, this.UninstallPath);
+                this.DeleteAllInFolder(this.UninstallPath, this.UninstallPath, cancellationToken);
+                if (cancellationToken.IsCancellationRequested)
+                    return;
 
                 try
                 {
@@ -134,7 +136,7 @@ namespace WelmeRa
             }
         }
 
-        private void DeleteAllInFolder(string _FolderPath, string _RootFolder)
+        private void DeleteAllInFolder(string _FolderPath, string _RootFolder, CancellationToken cancellationToken)
         {
             try
             {
@@ -143,6 +145,9 @@ namespace WelmeRa
                 string[] files = Directory.GetFiles(_FolderPath);
                 foreach (string file in files)
                 {
+                    if (cancellationToken.IsCancellationRequested)
+                        return;
+
                     // The counter rises before each delete, so a file that fails to delete still
                     // moves the bar.
                     this.ProgressCounter++;
@@ -167,7 +172,10 @@ namespace WelmeRa
                 string[] subDirs = Directory.GetDirectories(_FolderPath);
                 foreach (string subDir in subDirs)
                 {
-                    this.DeleteAllInFolder(subDir, _RootFolder);
+                    if (cancellationToken.IsCancellationRequested)
+                        return;
+
+                    this.DeleteAllInFolder(subDir, _RootFolder, cancellationToken);
                 }
             }
             catch (Exception e)

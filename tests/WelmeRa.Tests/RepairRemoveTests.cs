@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -32,8 +33,8 @@ namespace WelmeRa.Tests
             Ui.AssertDownloaded(InstallPath);
         }
 
-        [Fact]
-        public void Remove_deletes_the_files_the_registry_entries_and_the_shortcuts()
+        /// <summary>Installs with both shortcuts, then on a second start chooses removal and confirms it; the removal has begun.</summary>
+        private WelmeRa StartRemoval()
         {
             WelmeRa installed = Ui.Install(InstallPath);
             Ui.Get<Install_Step4>(installed, "InstallStep4").CreateShortcut();
@@ -44,6 +45,13 @@ namespace WelmeRa.Tests
             Ui.Click(Assert.IsType<Remove_Step1>(Ui.Page(form)), "Label_ConfirmButton_Click");
             Ui.Click(Assert.IsType<Remove_Step2>(Ui.Page(form)), "Label_ConfirmButton_Click");
             Assert.IsType<Remove_Step3>(Ui.Page(form));
+            return form;
+        }
+
+        [Fact]
+        public void Remove_deletes_the_files_the_registry_entries_and_the_shortcuts()
+        {
+            WelmeRa form = StartRemoval();
             Ui.PumpUntil(() => Ui.Page(form) is Remove_Step4);
             Ui.Click(Ui.Get<Remove_Step3>(form, "RemoveStep3"), "Label_CancelButton_Click");
             Assert.IsType<Remove_Step4>(Ui.Page(form));
@@ -52,6 +60,19 @@ namespace WelmeRa.Tests
             Assert.Null(Registry.CurrentUser.OpenSubKey(CommonValue.RegLauncherPath));
             Assert.Null(Registry.LocalMachine.OpenSubKey(Ui.UninstallKey));
             Assert.DoesNotContain(Ui.Shortcuts, File.Exists);
+        }
+
+        [Fact]
+        public void Remove_stopped_as_the_close_dialog_does_keeps_the_registry_entries_and_the_shortcuts()
+        {
+            Remove_Step3 step3 = (Remove_Step3)Ui.Page(StartRemoval());
+            step3.ThreadStop();
+            Ui.PumpUntil(() => !Ui.Get<Thread>(step3, "ProgressThread").IsAlive);
+
+            Assert.True(Directory.Exists(InstallPath));
+            Assert.NotNull(Registry.CurrentUser.OpenSubKey(CommonValue.RegLauncherPath));
+            Assert.NotNull(Registry.LocalMachine.OpenSubKey(Ui.UninstallKey));
+            Assert.All(Ui.Shortcuts, link => Assert.True(File.Exists(link)));
         }
     }
 }
